@@ -1,0 +1,10 @@
+namespace EVRORA
+{
+    /// <summary>
+    /// WMI classes that GetHarewareInfo queries; each value's name is the class name.
+    /// </summary>
+    public enum HardwareEnum
+    {
+        Win32_PnPEntity
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace EVRORA
+{
+    /// <summary>
+    /// The port list box.
+    /// </summary>
+    public class MyComboBox : ComboBox
+    {
+    }
+}
