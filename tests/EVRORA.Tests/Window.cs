@@ -72,10 +72,10 @@ namespace EVRORA.Tests
         }
 
         /// <summary>
-        /// Clicks the named item or button and hands the dialog it opens to the action, which must
-        /// close it. Returns the dialog's type and text.
+        /// Runs the trigger and hands the dialog that it opens to the action, which closes it
+        /// (by default, Close). Returns the dialog's type, caption and control texts, or null.
         /// </summary>
-        public string ClickForDialog(string name, Action<Form> act)
+        public string WithDialog(Action trigger, Action<Form> act = null)
         {
             string seen = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -87,15 +87,31 @@ namespace EVRORA.Tests
                     {
                         timer.Stop();
                         seen = open.GetType().Name + ": " + open.Text + " " + Text(open);
-                        act(open);
+                        (act ?? (form => form.Close()))(open);
                         return;
                     }
                 }
             };
             timer.Start();
-            Click(name);
+            trigger();
             timer.Dispose();
             return seen;
+        }
+
+        /// <summary>
+        /// Calls a control's protected On... method, as the control does for user input.
+        /// </summary>
+        public static void Raise(object control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Clicks the named check box, as a user does.
+        /// </summary>
+        public void Toggle(string name)
+        {
+            Raise(Get<CheckBox>(name), "OnClick", EventArgs.Empty);
         }
 
         private static string Text(Control parent)
@@ -138,17 +154,23 @@ namespace EVRORA.Tests
         /// <summary>
         /// Bytes that the device end has read so far, once there are at least count of them.
         /// </summary>
-        public byte[] PeerRead(int count, int milliseconds = 5000)
+        public byte[] PeerRead(int count)
         {
-            Pump(() => { lock (received) { return received.Count >= count; } }, milliseconds);
+            Pump(() => { lock (received) { return received.Count >= count; } });
             lock (received)
             {
                 return received.ToArray();
             }
         }
 
-        public void PeerWrite(byte[] data)
+        public string PeerText(int count)
         {
+            return System.Text.Encoding.ASCII.GetString(PeerRead(count));
+        }
+
+        public void PeerWrite(string text)
+        {
+            byte[] data = System.Text.Encoding.ASCII.GetBytes(text);
             peer.Write(data, 0, data.Length);
             peer.Flush();
         }

@@ -33,7 +33,7 @@ namespace EVRORA.Tests
         {
             using (Window window = new Window())
             {
-                string dialog = window.ClickForDialog("menu_SerialSetting", delegate (Form form)
+                string dialog = window.WithDialog(() => window.Click("menu_SerialSetting"), delegate (Form form)
                 {
                     ((ComboBox)form.Controls["com_DataBits"]).SelectedItem = "7";
                     ((ComboBox)form.Controls["com_Parity"]).SelectedItem = "Even";
@@ -53,8 +53,8 @@ namespace EVRORA.Tests
         {
             using (Window window = new Window())
             {
-                string instruction = window.ClickForDialog("MenuItem_Instruction", form => form.Close());
-                string about = window.ClickForDialog("MenuItem_About", form => form.Close());
+                string instruction = window.WithDialog(() => window.Click("MenuItem_Instruction"));
+                string about = window.WithDialog(() => window.Click("MenuItem_About"));
                 Assert.StartsWith("Form4", instruction);
                 Assert.Contains("Ctrl+1", instruction);
                 Assert.StartsWith("about", about);
