@@ -326,8 +326,8 @@ namespace EVRORA
                     int height = Convert.ToInt32(_height);
                     if (width > 100 && height >= 100)
                     {
-                        this.Height = width;
-                        this.Width = height;
+                        this.Width = width;
+                        this.Height = height;
                     }
                 }
             }
@@ -613,16 +613,13 @@ namespace EVRORA
         #region Menu
         void InitMenu()
         {
-            // One handler serves the delay items and the language items alike; sender tells which
-            // item was clicked.
+            // One handler serves all the delay items; sender tells which item was clicked. The
+            // language items tick themselves through LangeuageSetting.
             MenuItem_FILE_0ms.Click += new EventHandler(FileDelaySetting);
             MenuItem_FILE_1ms.Click += new EventHandler(FileDelaySetting);
             MenuItem_FILE_10ms.Click += new EventHandler(FileDelaySetting);
             MenuItem_FILE_50ms.Click += new EventHandler(FileDelaySetting);
             MenuItem_FILE_100ms.Click += new EventHandler(FileDelaySetting);
-            MenuItem_Chinese.Click += new EventHandler(FileDelaySetting);
-            MenuItem_English.Click += new EventHandler(FileDelaySetting);
-            MenuItem_Auto.Click += new EventHandler(FileDelaySetting);
         }
         #endregion
     }

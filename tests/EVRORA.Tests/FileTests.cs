@@ -78,5 +78,31 @@ namespace EVRORA.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void ChoosingALanguageKeepsTheFileSetting()
+        {
+            string path = Path.GetFullPath("language.txt");
+            File.WriteAllText(path, "a\nb");
+            try
+            {
+                using (Window window = new Window())
+                {
+                    window.OpenPort();
+                    window.Click("MenuItem_FILE_100ms");
+                    window.Click("MenuItem_Chinese");
+                    Assert.True(window.Get<ToolStripMenuItem>("MenuItem_FILE_100ms").Checked);
+                    window.Get<TextBox>("text_MainPath").Text = path;
+                    Stopwatch watch = Stopwatch.StartNew();
+                    window.Click("btn_MainSendFile");
+                    Assert.InRange(watch.ElapsedMilliseconds, 80, 5000);
+                    Assert.Equal("a\nb", window.PeerText(3));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }

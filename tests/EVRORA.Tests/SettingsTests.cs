@@ -80,6 +80,19 @@ namespace EVRORA.Tests
         }
 
         [Fact]
+        public void WindowStartsAtItsSavedSize()
+        {
+            using (Window first = new Window())
+            {
+                first.Form.Size = new System.Drawing.Size(900, 600);
+            }
+            using (Window second = new Window(keepSettings: true))
+            {
+                Assert.Equal(new System.Drawing.Size(900, 600), second.Form.Size);
+            }
+        }
+
+        [Fact]
         public void ExtendCollapsesAndRestoresTheListPanel()
         {
             using (Window window = new Window())
