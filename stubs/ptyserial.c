@@ -1,8 +1,10 @@
 /*
- * Stand-in for a serial device's modem lines, for Mono off Windows. Loaded with LD_PRELOAD, it
- * lets Mono's SerialPort open a pseudo-terminal made by socat: a pseudo-terminal refuses the
- * modem-line ioctls with ENOTTY, and here they answer as a port with no lines set. Every other
- * call goes through unchanged.
+ * Stand-in for a serial device's modem lines and frame settings, for Mono off Windows. Loaded
+ * with LD_PRELOAD, it lets Mono's SerialPort open a pseudo-terminal made by socat: a
+ * pseudo-terminal refuses the modem-line ioctls with ENOTTY, and here they answer as a port with
+ * no lines set. A pseudo-terminal also keeps 8 data bits and no parity, so tcsetattr hands the
+ * real call a copy with those, and 5 to 7 data bits and any parity are accepted as a port accepts
+ * them. Every other call goes through unchanged.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -10,6 +12,7 @@
 #include <stdarg.h>
 #include <stddef.h>
 #include <sys/ioctl.h>
+#include <termios.h>
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -37,4 +40,16 @@ int ioctl(int fd, unsigned long request, ...)
         }
     }
     return result;
+}
+
+int tcsetattr(int fd, int actions, const struct termios *settings)
+{
+    static int (*real_tcsetattr)(int, int, const struct termios *);
+    struct termios held = *settings;
+    if (real_tcsetattr == NULL)
+    {
+        real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
+    }
+    held.c_cflag = (held.c_cflag & ~(CSIZE | PARENB | PARODD)) | CS8;
+    return real_tcsetattr(fd, actions, &held);
 }

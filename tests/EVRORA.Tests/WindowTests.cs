@@ -33,6 +33,7 @@ namespace EVRORA.Tests
         {
             using (Window window = new Window())
             {
+                window.OpenPort();
                 string dialog = window.WithDialog(() => window.Click("menu_SerialSetting"), delegate (Form form)
                 {
                     ((ComboBox)form.Controls["com_DataBits"]).SelectedItem = "7";
@@ -42,6 +43,7 @@ namespace EVRORA.Tests
                 });
                 Assert.Contains("COM1", dialog);
                 Assert.Contains("115200", dialog);
+                Assert.True(window.Form.serialPort1.IsOpen);
                 Assert.Equal(7, window.Form.serialPort1.DataBits);
                 Assert.Equal(Parity.Even, window.Form.serialPort1.Parity);
                 Assert.Equal(StopBits.Two, window.Form.serialPort1.StopBits);
