@@ -171,8 +171,10 @@ namespace EVRORA.Tests
         public void PeerWrite(string text)
         {
             byte[] data = System.Text.Encoding.ASCII.GetBytes(text);
-            peer.Write(data, 0, data.Length);
-            peer.Flush();
+            using (FileStream writer = new FileStream("COM1.peer", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+            {
+                writer.Write(data, 0, data.Length);
+            }
         }
 
         public void Dispose()
