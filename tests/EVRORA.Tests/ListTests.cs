@@ -54,6 +54,7 @@ namespace EVRORA.Tests
                 DataGridView grid = window.Get<DataGridView>("dataGridView1");
                 window.Toggle("check_SplitPanel1Timer1");
                 Assert.Equal("#cmd#dbg0#mprt", window.PeerText(14));
+                Window.Pump(() => false, 200); // let the order thread finish this send and sleep before Random is ticked
 
                 grid.Rows[5].Cells[2].Value = true;
                 grid.Rows[5].Cells[3].Value = "20";
