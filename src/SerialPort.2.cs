@@ -126,6 +126,9 @@ namespace EVRORA
             // The editor's Tag keeps the grid it belongs to, so the TextChanged handler can find
             // the current cell.
             currentTextBox.Tag = sender;
+            // The grid reuses its editing box, so the handler is detached before it is attached
+            // again and runs once per change.
+            currentTextBox.TextChanged -= new EventHandler(EditingTB_TextChanged);
             currentTextBox.TextChanged += new EventHandler(EditingTB_TextChanged);
         }
         /// <summary>
@@ -385,6 +388,11 @@ namespace EVRORA
                 serialPort1.Close();
             }
             //取得用户输入的字符串
+            if (com_Port.Text == "")
+            {
+                // No port is listed, so there is no name to open.
+                return;
+            }
             if (com_Port.Text.IndexOf("->") > 0)
             {
                 // Items are built by GetComNum as "(COMn) description". Skipping the leading "("
@@ -405,9 +413,10 @@ namespace EVRORA
             {
                 serialPort1.Open();
             }
-            catch
+            catch (Exception ex)
             {
                 serialPort1.Close();//在打开失败的时候，一定要关闭串口，否则下一次就打不开了
+                MessageBox.Show(ex.Message);
                 return;
             }
 
@@ -510,24 +519,32 @@ namespace EVRORA
             //设置忽略非法跨线程调用标志
             Control.CheckForIllegalCrossThreadCalls = false;
             // The display mode is read again on every receive. Text mode counts characters, and
-            // hex mode counts bytes.
+            // hex mode counts bytes. The port is read here; the counter and the display change on
+            // the window's thread, and BeginInvoke does not wait for it, so closing the port while
+            // data arrives cannot leave this thread and the window waiting on each other.
             if (CurrentDataMode == DataMode.Text)
             {
                 string data = serialPort1.ReadExisting();
-                // The counter is kept only in the label text. Substring(2) skips "R:", so "R:120"
-                // plus 8 new characters gives "R:128".
-                textBox_ReceiveCount.Text = "R:" + (Convert.ToInt32(textBox_ReceiveCount.Text.Substring(2)) + data.Length).ToString();
+                text_Display.BeginInvoke(new EventHandler(delegate
+                {
+                    // The counter is kept only in the label text. Substring(2) skips "R:", so
+                    // "R:120" plus 8 new characters gives "R:128".
+                    textBox_ReceiveCount.Text = "R:" + (Convert.ToInt32(textBox_ReceiveCount.Text.Substring(2)) + data.Length).ToString();
 
-                Log(LogMsgType.Incoming, data);
+                    Log(LogMsgType.Incoming, data);
+                }));
             }
             else
             {
                 // BytesToRead is sampled once, so the buffer and the Read call use the same count.
                 int n = serialPort1.BytesToRead;
                 byte[] buf = new byte[n];
-                textBox_ReceiveCount.Text = "R:" + (Convert.ToInt32(textBox_ReceiveCount.Text.Substring(2)) + n).ToString();
                 serialPort1.Read(buf, 0, n);
-                Log(LogMsgType.Incoming, ByteArrayToHexString(buf));
+                text_Display.BeginInvoke(new EventHandler(delegate
+                {
+                    textBox_ReceiveCount.Text = "R:" + (Convert.ToInt32(textBox_ReceiveCount.Text.Substring(2)) + n).ToString();
+                    Log(LogMsgType.Incoming, ByteArrayToHexString(buf));
+                }));
             }
         }
         /// <summary>
@@ -758,7 +775,10 @@ namespace EVRORA
                         text_Display.AppendText("Send Complete!\r\n");
                     }
                 }
-                catch { }
+                catch
+                {
+                    MessageBox.Show("Send File Error!");
+                }
             }
             else
             {
@@ -797,7 +817,10 @@ namespace EVRORA
                         text_Display.AppendText("Send Complete!\r\n");
                     }
                 }
-                catch { }
+                catch
+                {
+                    MessageBox.Show("Send File Error!");
+                }
             }
         }
         public static void Delay(int time)
@@ -824,8 +847,8 @@ namespace EVRORA
         /// <param name="msg"></param>
         private void Log(LogMsgType msgtype, string msg)
         {
-            // DataReceived fires on a worker thread, and Invoke runs this block on the thread that
-            // owns text_Display.
+            // The order, random and timed senders call this from worker threads, and Invoke runs
+            // this block on the thread that owns text_Display.
             text_Display.Invoke(new EventHandler(delegate
             {
                 // With timestamps off, outgoing data is neither shown nor stored.

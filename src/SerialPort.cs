@@ -373,6 +373,9 @@ namespace EVRORA
             string Tabname = tabControl1.TabPages[e.Index].Text;
             Rectangle r = tabControl1.GetTabRect(e.Index);
             e.Graphics.DrawString(Tabname, Font1, FontB, r, sf);
+            sf.Dispose();
+            Font1.Dispose();
+            FontB.Dispose();
         }
 
         void InitTimer()
@@ -577,8 +580,9 @@ namespace EVRORA
                         bool ishex = (bool)mlistDataGridView[(int)num].Rows[num_i].Cells[1].EditedFormattedValue;       //获取CheckBox是否勾选
                         SendCMDdata(cmd, ishex);             //发送指令
                         // Column 3 holds this row's own delay in ms, so the gap after each random
-                        // send varies by row.
-                        int ms = Convert.ToInt32(mlistDataGridView[(int)num].Rows[num_i].Cells[3].Value.ToString());
+                        // send varies by row. An empty or non-numeric delay gives no gap.
+                        int ms;
+                        int.TryParse(Convert.ToString(mlistDataGridView[(int)num].Rows[num_i].Cells[3].Value), out ms);
                         Thread.Sleep(ms);
                     }
                 }

@@ -63,6 +63,14 @@ namespace EVRORA.Tests
                 Assert.False(window.Get<CheckBox>("check_SplitPanel1Timer1").Checked);
                 Assert.Equal("#cmd#dbg0#mprtRRRRR", window.PeerText(19).Substring(0, 19));
                 window.Toggle("check_SplitPanel1Cycle1");
+
+                grid.Rows[5].Cells[2].Value = false;
+                grid.Rows[6].Cells[2].Value = true;
+                grid.Rows[6].Cells[3].Value = "";
+                grid.Rows[6].Cells[5].Value = "E";
+                window.Toggle("check_SplitPanel1Cycle1");
+                Assert.True(Window.Pump(() => window.PeerText(0).Contains("EE")));
+                window.Toggle("check_SplitPanel1Cycle1");
             }
         }
 

@@ -66,6 +66,18 @@ namespace EVRORA.Tests
                 Assert.Equal("打开串口", window.Get<Button>("btn_Open").Text);
                 Assert.True(window.Form.com_Port.Enabled);
                 Assert.False(window.Get<CheckBox>("check_DTR").Enabled);
+
+                File.Move("COM1", "COM1.away");
+                try
+                {
+                    window.Click("btn_Refresh");
+                    window.Click("btn_Open");
+                    Assert.False(window.Form.serialPort1.IsOpen);
+                }
+                finally
+                {
+                    File.Move("COM1.away", "COM1");
+                }
             }
         }
 
@@ -187,6 +199,12 @@ namespace EVRORA.Tests
                 Assert.Equal("", window.Get<RichTextBox>("text_Display").Text);
                 Assert.Equal("S:0", window.Get<TextBox>("textBox_SendCount").Text);
                 Assert.Equal("R:0", window.Get<TextBox>("textBox_ReceiveCount").Text);
+
+                window.PeerWrite("z");
+                System.Threading.Thread.Sleep(300); // "z" has arrived; the window clears before it runs again
+                window.Click("btn_MainClear");
+                Assert.True(Window.Pump(() => window.Get<RichTextBox>("text_Display").Text == "z"));
+                Assert.Equal("R:1", window.Get<TextBox>("textBox_ReceiveCount").Text);
             }
         }
     }
