@@ -642,8 +642,12 @@ namespace EVRORA
                 }
             }
             // The count adds the length of the input string, not the bytes written. Hex input "01
-            // 02" adds 5.
-            textBox_SendCount.Text = "S:" + (Convert.ToInt32(textBox_SendCount.Text.Substring(2)) + dataString.Length).ToString();
+            // 02" adds 5. The order, random and timed senders run here on worker threads, so the
+            // counter changes on the window's thread.
+            textBox_SendCount.Invoke(new EventHandler(delegate
+            {
+                textBox_SendCount.Text = "S:" + (Convert.ToInt32(textBox_SendCount.Text.Substring(2)) + dataString.Length).ToString();
+            }));
         }
 
         private void btn_Main_Show_Click(object sender, EventArgs e)
