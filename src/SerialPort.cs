@@ -580,10 +580,11 @@ namespace EVRORA
                         bool ishex = (bool)mlistDataGridView[(int)num].Rows[num_i].Cells[1].EditedFormattedValue;       //获取CheckBox是否勾选
                         SendCMDdata(cmd, ishex);             //发送指令
                         // Column 3 holds this row's own delay in ms, so the gap after each random
-                        // send varies by row. An empty or non-numeric delay gives no gap.
+                        // send varies by row. An empty, non-numeric or negative delay gives no
+                        // gap.
                         int ms;
                         int.TryParse(Convert.ToString(mlistDataGridView[(int)num].Rows[num_i].Cells[3].Value), out ms);
-                        Thread.Sleep(ms);
+                        Thread.Sleep(Math.Max(ms, 0));
                     }
                 }
             }

@@ -70,6 +70,9 @@ namespace EVRORA.Tests
                 grid.Rows[6].Cells[5].Value = "E";
                 window.Toggle("check_SplitPanel1Cycle1");
                 Assert.True(Window.Pump(() => window.PeerText(0).Contains("EE")));
+                grid.Rows[6].Cells[3].Value = "-5";
+                int sent = window.PeerText(0).Length;
+                Assert.True(Window.Pump(() => window.PeerText(0).Length > sent + 1));
                 grid.Rows[6].Cells[3].Value = "1000";
                 Window.Pump(() => false, 200); // let the random thread reach that delay and sleep before Random is unticked
                 window.Toggle("check_SplitPanel1Cycle1");
