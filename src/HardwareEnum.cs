@@ -1,7 +1,7 @@
 namespace EVRORA
 {
     /// <summary>
-    /// WMI classes that GetHarewareInfo queries; each value's name is the class name.
+    /// WMI classes that GetHardwareInfo queries; each value's name is the class name.
     /// </summary>
     public enum HardwareEnum
     {

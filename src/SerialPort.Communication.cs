@@ -64,7 +64,7 @@ namespace EVRORA
         /// <summary>
         /// 初始化主页表格
         /// </summary>
-        private void InitDataGirdView()
+        private void InitDataGridView()
         {
             DataGridView[] dataGridViews = new DataGridView[] {
                 dataGridView1,
@@ -154,7 +154,7 @@ namespace EVRORA
         {
             if (e.RowIndex < 0) return;//过滤非法操作
             DataGridView dataGridView = (DataGridView)sender; //将sender帆框成DataGridView控件
-            // Only rows 0 to 39 are handled, which matches the 40 rows added in InitDataGirdView.
+            // Only rows 0 to 39 are handled, which matches the 40 rows added in InitDataGridView.
             for (int i = 0; i < 40; i++)
             {
                 if (e.RowIndex == i)
@@ -254,7 +254,7 @@ namespace EVRORA
             // Index 12 in the list above is 115200.
             com_Baud.SelectedIndex = 12;
             // DTR and RTS can only be changed while a port is open. OpenCOM enables them and
-            // ClosedCOM disables them again.
+            // CloseCOM disables them again.
             check_DTR.Enabled = false;
             check_DTR.Checked = true;
             check_RTS.Enabled = false;
@@ -266,7 +266,7 @@ namespace EVRORA
         /// </summary>
         public void GetComNum()
         {
-            string[] hardInfos = GetHarewareInfo(HardwareEnum.Win32_PnPEntity, "Name");
+            string[] hardInfos = GetHardwareInfo(HardwareEnum.Win32_PnPEntity, "Name");
 
             com_Port.Items.Clear();               //去掉串口下拉项的内容
             foreach (string hardInfo in hardInfos)
@@ -308,7 +308,7 @@ namespace EVRORA
         /// <param name="hardType">硬件类型</param>
         /// <param name="propKey">属性</param>
         /// <returns></returns>
-        static string[] GetHarewareInfo(HardwareEnum hardType, string propKey)
+        static string[] GetHardwareInfo(HardwareEnum hardType, string propKey)
         {
             List<string> strs = new List<string>();
 
@@ -375,7 +375,7 @@ namespace EVRORA
             }
             else
             {
-                ClosedCOM();
+                CloseCOM();
             }
         }
         /// <summary>
@@ -437,7 +437,7 @@ namespace EVRORA
         /// <summary>
         /// 关闭串口
         /// </summary>
-        private void ClosedCOM()
+        private void CloseCOM()
         {
             serialPort1.Close();
             com_Port.Enabled = true;
@@ -551,7 +551,7 @@ namespace EVRORA
         /// 数据存储
         /// </summary>
         /// <param name="data"></param>
-        private void RealIimeStorageData(string data)
+        private void RealTimeStorageData(string data)
         {
             if (check_MainSaveRecv.Checked)
             {
@@ -650,7 +650,7 @@ namespace EVRORA
             }));
         }
 
-        private void btn_Main_Show_Click(object sender, EventArgs e)
+        private void btn_MainShow_Click(object sender, EventArgs e)
         {
             splitContainerMain.Panel1Collapsed = !splitContainerMain.Panel1Collapsed;
         }
@@ -667,7 +667,7 @@ namespace EVRORA
         /// <param name="text"></param>
         /// <param name="msgtype"></param>
         /// <returns></returns>
-        private string GettimeStamp(string text, LogMsgType msgtype)
+        private string GetTimeStamp(string text, LogMsgType msgtype)
         {
             if (check_MainAddTime.Checked)
             {
@@ -859,11 +859,11 @@ namespace EVRORA
                 if (!check_MainAddTime.Checked && msgtype == LogMsgType.Outgoing) return;
                 text_Display.SelectedText = string.Empty;
                 text_Display.SelectionColor = LogMsgTypeColor[(int)msgtype];
-                string text = GettimeStamp(msg, msgtype);
+                string text = GetTimeStamp(msg, msgtype);
                 text_Display.AppendText(text);
                 text_Display.ScrollToCaret();
                 // The file receives exactly the displayed text, including any stamp and arrow.
-                RealIimeStorageData(text);
+                RealTimeStorageData(text);
             }));
         }
         /// <summary>
@@ -988,7 +988,7 @@ namespace EVRORA
         {
             // The menu item's Tag is passed on as the language choice.
             int pk = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
-            LangeuageSetting(pk);
+            LanguageSetting(pk);
         }
         /// <summary>
         /// 切换英文
@@ -998,12 +998,12 @@ namespace EVRORA
         private void MenuItem_English_Click(object sender, EventArgs e)
         {
             int pk = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
-            LangeuageSetting(pk);
+            LanguageSetting(pk);
         }
         /// <summary>
         /// 设置英文
         /// </summary>
-        public void ChangeEnligsh()
+        public void ChangeEnglish()
         {
             // The flag is set before LanguageChange, which reads it to pick the header texts.
             language = false;
@@ -1176,7 +1176,7 @@ namespace EVRORA
             // gets Chinese.
             if (Thread.CurrentThread.CurrentCulture.ToString() == "en-US")
             {
-                ChangeEnligsh();
+                ChangeEnglish();
             }
             else
             {
@@ -1206,7 +1206,7 @@ namespace EVRORA
         private void MenuItem_Auto_Click(object sender, EventArgs e)
         {
             int pk = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
-            LangeuageSetting(pk);
+            LanguageSetting(pk);
         }
 
         private void Menu_ini_Click(object sender, EventArgs e)

@@ -1137,7 +1137,7 @@ namespace EVRORA
             this.label_MainMS.Name = "label_MainMS";
 
             this.btn_MainShow.Dock = DockStyle.Fill;
-            this.btn_MainShow.Click += new System.EventHandler(this.btn_Main_Show_Click);
+            this.btn_MainShow.Click += new System.EventHandler(this.btn_MainShow_Click);
             this.btn_MainShow.Name = "btn_MainShow";
 
             this.label2.AutoSize = true;
@@ -1391,7 +1391,7 @@ namespace EVRORA
             this.Name = "SerialPort";
             this.Text = "EVRORA V1.0.2";
             this.FormClosing += new FormClosingEventHandler(this.SerialPort_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.SerialPort_Load);
             this.KeyDown += new KeyEventHandler(this.SerialPort_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -53,7 +53,7 @@ namespace EVRORA
                 GetValue("************Language", "Name", out strValue);
                 if (strValue != "")
                 {
-                    LangeuageSetting(Convert.ToInt32(strValue));
+                    LanguageSetting(Convert.ToInt32(strValue));
                 }
                 //------------文件列表间隔赋值--------------
                 GetValue("************FileSetting", "Name", out strValue);
@@ -202,7 +202,7 @@ namespace EVRORA
 
 
         }
-        private void LangeuageSetting(int num)
+        private void LanguageSetting(int num)
         {
             foreach (ToolStripMenuItem entry in this.menu_Language.DropDownItems)
             {
@@ -222,9 +222,9 @@ namespace EVRORA
             switch (num)
             {
                 case 0: ChangeChinese(); break;
-                case 1: ChangeEnligsh(); break;
+                case 1: ChangeEnglish(); break;
                 case 2: AutoLanguage(); break;
-                default: ChangeEnligsh(); break;
+                default: ChangeEnglish(); break;
             }
         }
         private void SaveConfig()

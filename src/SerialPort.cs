@@ -290,7 +290,7 @@ namespace EVRORA
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)//Load
+        private void SerialPort_Load(object sender, EventArgs e)//Load
         {
             // The ini file lives in the executable's folder under a fixed name.
             IniFilePath = Application.StartupPath + @"\EVRORA V1.0.2.ini";
@@ -299,7 +299,7 @@ namespace EVRORA
             InitSerialPortName();
             InitCom();
             text_MainMS9.Text = "1000";
-            InitDataGirdView();
+            InitDataGridView();
             InitTabControl();
             InitTableLayoutPanel();
             InitTimer();
@@ -619,7 +619,7 @@ namespace EVRORA
         void InitMenu()
         {
             // One handler serves all the delay items; sender tells which item was clicked. The
-            // language items tick themselves through LangeuageSetting.
+            // language items tick themselves through LanguageSetting.
             MenuItem_FILE_0ms.Click += new EventHandler(FileDelaySetting);
             MenuItem_FILE_1ms.Click += new EventHandler(FileDelaySetting);
             MenuItem_FILE_10ms.Click += new EventHandler(FileDelaySetting);
