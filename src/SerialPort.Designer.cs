@@ -44,8 +44,8 @@ namespace EVRORA
             this.panel6 = new Panel();
             this.panel2 = new Panel();
             this.dataGridView1 = new DataGridView();
-            this.check_SplitPanel1Timer1 = new CheckBox();
-            this.check_SplitPanel1Cycle1 = new CheckBox();
+            this.check_Order1 = new CheckBox();
+            this.check_Random1 = new CheckBox();
             this.id = new DataGridViewTextBoxColumn();
             this.HEX = new DataGridViewCheckBoxColumn();
             this.Column1 = new DataGridViewCheckBoxColumn();
@@ -56,8 +56,8 @@ namespace EVRORA
             this.panel9 = new Panel();
             this.panel10 = new Panel();
             this.dataGridView2 = new DataGridView();
-            this.check_SplitPanel1Timer2 = new CheckBox();
-            this.check_SplitPanel1Cycle2 = new CheckBox();
+            this.check_Order2 = new CheckBox();
+            this.check_Random2 = new CheckBox();
             this.dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn1 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn2 = new DataGridViewCheckBoxColumn();
@@ -68,8 +68,8 @@ namespace EVRORA
             this.panel12 = new Panel();
             this.panel13 = new Panel();
             this.dataGridView3 = new DataGridView();
-            this.check_SplitPanel1Timer3 = new CheckBox();
-            this.check_SplitPanel1Cycle3 = new CheckBox();
+            this.check_Order3 = new CheckBox();
+            this.check_Random3 = new CheckBox();
             this.dataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn3 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn4 = new DataGridViewCheckBoxColumn();
@@ -80,8 +80,8 @@ namespace EVRORA
             this.panel15 = new Panel();
             this.panel16 = new Panel();
             this.dataGridView4 = new DataGridView();
-            this.check_SplitPanel1Timer4 = new CheckBox();
-            this.check_SplitPanel1Cycle4 = new CheckBox();
+            this.check_Order4 = new CheckBox();
+            this.check_Random4 = new CheckBox();
             this.dataGridViewTextBoxColumn7 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn5 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn6 = new DataGridViewCheckBoxColumn();
@@ -92,8 +92,8 @@ namespace EVRORA
             this.panel18 = new Panel();
             this.panel19 = new Panel();
             this.dataGridView5 = new DataGridView();
-            this.check_SplitPanel1Timer5 = new CheckBox();
-            this.check_SplitPanel1Cycle5 = new CheckBox();
+            this.check_Order5 = new CheckBox();
+            this.check_Random5 = new CheckBox();
             this.dataGridViewTextBoxColumn10 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn7 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn8 = new DataGridViewCheckBoxColumn();
@@ -104,8 +104,8 @@ namespace EVRORA
             this.panel21 = new Panel();
             this.panel22 = new Panel();
             this.dataGridView6 = new DataGridView();
-            this.check_SplitPanel1Timer6 = new CheckBox();
-            this.check_SplitPanel1Cycle6 = new CheckBox();
+            this.check_Order6 = new CheckBox();
+            this.check_Random6 = new CheckBox();
             this.dataGridViewTextBoxColumn13 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn9 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn10 = new DataGridViewCheckBoxColumn();
@@ -116,8 +116,8 @@ namespace EVRORA
             this.panel24 = new Panel();
             this.panel25 = new Panel();
             this.dataGridView7 = new DataGridView();
-            this.check_SplitPanel1Timer7 = new CheckBox();
-            this.check_SplitPanel1Cycle7 = new CheckBox();
+            this.check_Order7 = new CheckBox();
+            this.check_Random7 = new CheckBox();
             this.dataGridViewTextBoxColumn16 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn11 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn12 = new DataGridViewCheckBoxColumn();
@@ -128,8 +128,8 @@ namespace EVRORA
             this.panel27 = new Panel();
             this.panel28 = new Panel();
             this.dataGridView8 = new DataGridView();
-            this.check_SplitPanel1Timer8 = new CheckBox();
-            this.check_SplitPanel1Cycle8 = new CheckBox();
+            this.check_Order8 = new CheckBox();
+            this.check_Random8 = new CheckBox();
             this.dataGridViewTextBoxColumn19 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn13 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn14 = new DataGridViewCheckBoxColumn();
@@ -140,8 +140,8 @@ namespace EVRORA
             this.panel30 = new Panel();
             this.panel31 = new Panel();
             this.dataGridView9 = new DataGridView();
-            this.check_SplitPanel1Timer9 = new CheckBox();
-            this.check_SplitPanel1Cycle9 = new CheckBox();
+            this.check_Order9 = new CheckBox();
+            this.check_Random9 = new CheckBox();
             this.dataGridViewTextBoxColumn22 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn15 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn16 = new DataGridViewCheckBoxColumn();
@@ -152,8 +152,8 @@ namespace EVRORA
             this.panel33 = new Panel();
             this.panel34 = new Panel();
             this.dataGridView10 = new DataGridView();
-            this.check_SplitPanel1Timer10 = new CheckBox();
-            this.check_SplitPanel1Cycle10 = new CheckBox();
+            this.check_Order10 = new CheckBox();
+            this.check_Random10 = new CheckBox();
             this.dataGridViewTextBoxColumn25 = new DataGridViewTextBoxColumn();
             this.dataGridViewCheckBoxColumn17 = new DataGridViewCheckBoxColumn();
             this.dataGridViewCheckBoxColumn18 = new DataGridViewCheckBoxColumn();
@@ -367,8 +367,8 @@ namespace EVRORA
             this.panel6.Dock = DockStyle.Fill;
             this.panel6.Name = "panel6";
 
-            this.panel2.Controls.Add(this.check_SplitPanel1Timer1);
-            this.panel2.Controls.Add(this.check_SplitPanel1Cycle1);
+            this.panel2.Controls.Add(this.check_Order1);
+            this.panel2.Controls.Add(this.check_Random1);
             this.panel2.Dock = DockStyle.Bottom;
             this.panel2.Height = 30;
             this.panel2.Name = "panel2";
@@ -385,13 +385,13 @@ namespace EVRORA
             this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.Name = "dataGridView1";
 
-            this.check_SplitPanel1Timer1.AutoSize = true;
-            this.check_SplitPanel1Timer1.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer1.Name = "check_SplitPanel1Timer1";
+            this.check_Order1.AutoSize = true;
+            this.check_Order1.Location = new Point(6, 6);
+            this.check_Order1.Name = "check_Order1";
 
-            this.check_SplitPanel1Cycle1.AutoSize = true;
-            this.check_SplitPanel1Cycle1.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle1.Name = "check_SplitPanel1Cycle1";
+            this.check_Random1.AutoSize = true;
+            this.check_Random1.Location = new Point(140, 6);
+            this.check_Random1.Name = "check_Random1";
 
             this.id.HeaderText = "ID";
             this.id.Width = 30;
@@ -424,8 +424,8 @@ namespace EVRORA
             this.panel9.Dock = DockStyle.Fill;
             this.panel9.Name = "panel9";
 
-            this.panel10.Controls.Add(this.check_SplitPanel1Timer2);
-            this.panel10.Controls.Add(this.check_SplitPanel1Cycle2);
+            this.panel10.Controls.Add(this.check_Order2);
+            this.panel10.Controls.Add(this.check_Random2);
             this.panel10.Dock = DockStyle.Bottom;
             this.panel10.Height = 30;
             this.panel10.Name = "panel10";
@@ -442,13 +442,13 @@ namespace EVRORA
             this.dataGridView2.Dock = DockStyle.Fill;
             this.dataGridView2.Name = "dataGridView2";
 
-            this.check_SplitPanel1Timer2.AutoSize = true;
-            this.check_SplitPanel1Timer2.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer2.Name = "check_SplitPanel1Timer2";
+            this.check_Order2.AutoSize = true;
+            this.check_Order2.Location = new Point(6, 6);
+            this.check_Order2.Name = "check_Order2";
 
-            this.check_SplitPanel1Cycle2.AutoSize = true;
-            this.check_SplitPanel1Cycle2.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle2.Name = "check_SplitPanel1Cycle2";
+            this.check_Random2.AutoSize = true;
+            this.check_Random2.Location = new Point(140, 6);
+            this.check_Random2.Name = "check_Random2";
 
             this.dataGridViewTextBoxColumn1.HeaderText = "ID";
             this.dataGridViewTextBoxColumn1.Width = 30;
@@ -481,8 +481,8 @@ namespace EVRORA
             this.panel12.Dock = DockStyle.Fill;
             this.panel12.Name = "panel12";
 
-            this.panel13.Controls.Add(this.check_SplitPanel1Timer3);
-            this.panel13.Controls.Add(this.check_SplitPanel1Cycle3);
+            this.panel13.Controls.Add(this.check_Order3);
+            this.panel13.Controls.Add(this.check_Random3);
             this.panel13.Dock = DockStyle.Bottom;
             this.panel13.Height = 30;
             this.panel13.Name = "panel13";
@@ -499,13 +499,13 @@ namespace EVRORA
             this.dataGridView3.Dock = DockStyle.Fill;
             this.dataGridView3.Name = "dataGridView3";
 
-            this.check_SplitPanel1Timer3.AutoSize = true;
-            this.check_SplitPanel1Timer3.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer3.Name = "check_SplitPanel1Timer3";
+            this.check_Order3.AutoSize = true;
+            this.check_Order3.Location = new Point(6, 6);
+            this.check_Order3.Name = "check_Order3";
 
-            this.check_SplitPanel1Cycle3.AutoSize = true;
-            this.check_SplitPanel1Cycle3.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle3.Name = "check_SplitPanel1Cycle3";
+            this.check_Random3.AutoSize = true;
+            this.check_Random3.Location = new Point(140, 6);
+            this.check_Random3.Name = "check_Random3";
 
             this.dataGridViewTextBoxColumn4.HeaderText = "ID";
             this.dataGridViewTextBoxColumn4.Width = 30;
@@ -538,8 +538,8 @@ namespace EVRORA
             this.panel15.Dock = DockStyle.Fill;
             this.panel15.Name = "panel15";
 
-            this.panel16.Controls.Add(this.check_SplitPanel1Timer4);
-            this.panel16.Controls.Add(this.check_SplitPanel1Cycle4);
+            this.panel16.Controls.Add(this.check_Order4);
+            this.panel16.Controls.Add(this.check_Random4);
             this.panel16.Dock = DockStyle.Bottom;
             this.panel16.Height = 30;
             this.panel16.Name = "panel16";
@@ -556,13 +556,13 @@ namespace EVRORA
             this.dataGridView4.Dock = DockStyle.Fill;
             this.dataGridView4.Name = "dataGridView4";
 
-            this.check_SplitPanel1Timer4.AutoSize = true;
-            this.check_SplitPanel1Timer4.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer4.Name = "check_SplitPanel1Timer4";
+            this.check_Order4.AutoSize = true;
+            this.check_Order4.Location = new Point(6, 6);
+            this.check_Order4.Name = "check_Order4";
 
-            this.check_SplitPanel1Cycle4.AutoSize = true;
-            this.check_SplitPanel1Cycle4.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle4.Name = "check_SplitPanel1Cycle4";
+            this.check_Random4.AutoSize = true;
+            this.check_Random4.Location = new Point(140, 6);
+            this.check_Random4.Name = "check_Random4";
 
             this.dataGridViewTextBoxColumn7.HeaderText = "ID";
             this.dataGridViewTextBoxColumn7.Width = 30;
@@ -595,8 +595,8 @@ namespace EVRORA
             this.panel18.Dock = DockStyle.Fill;
             this.panel18.Name = "panel18";
 
-            this.panel19.Controls.Add(this.check_SplitPanel1Timer5);
-            this.panel19.Controls.Add(this.check_SplitPanel1Cycle5);
+            this.panel19.Controls.Add(this.check_Order5);
+            this.panel19.Controls.Add(this.check_Random5);
             this.panel19.Dock = DockStyle.Bottom;
             this.panel19.Height = 30;
             this.panel19.Name = "panel19";
@@ -613,13 +613,13 @@ namespace EVRORA
             this.dataGridView5.Dock = DockStyle.Fill;
             this.dataGridView5.Name = "dataGridView5";
 
-            this.check_SplitPanel1Timer5.AutoSize = true;
-            this.check_SplitPanel1Timer5.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer5.Name = "check_SplitPanel1Timer5";
+            this.check_Order5.AutoSize = true;
+            this.check_Order5.Location = new Point(6, 6);
+            this.check_Order5.Name = "check_Order5";
 
-            this.check_SplitPanel1Cycle5.AutoSize = true;
-            this.check_SplitPanel1Cycle5.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle5.Name = "check_SplitPanel1Cycle5";
+            this.check_Random5.AutoSize = true;
+            this.check_Random5.Location = new Point(140, 6);
+            this.check_Random5.Name = "check_Random5";
 
             this.dataGridViewTextBoxColumn10.HeaderText = "ID";
             this.dataGridViewTextBoxColumn10.Width = 30;
@@ -652,8 +652,8 @@ namespace EVRORA
             this.panel21.Dock = DockStyle.Fill;
             this.panel21.Name = "panel21";
 
-            this.panel22.Controls.Add(this.check_SplitPanel1Timer6);
-            this.panel22.Controls.Add(this.check_SplitPanel1Cycle6);
+            this.panel22.Controls.Add(this.check_Order6);
+            this.panel22.Controls.Add(this.check_Random6);
             this.panel22.Dock = DockStyle.Bottom;
             this.panel22.Height = 30;
             this.panel22.Name = "panel22";
@@ -670,13 +670,13 @@ namespace EVRORA
             this.dataGridView6.Dock = DockStyle.Fill;
             this.dataGridView6.Name = "dataGridView6";
 
-            this.check_SplitPanel1Timer6.AutoSize = true;
-            this.check_SplitPanel1Timer6.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer6.Name = "check_SplitPanel1Timer6";
+            this.check_Order6.AutoSize = true;
+            this.check_Order6.Location = new Point(6, 6);
+            this.check_Order6.Name = "check_Order6";
 
-            this.check_SplitPanel1Cycle6.AutoSize = true;
-            this.check_SplitPanel1Cycle6.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle6.Name = "check_SplitPanel1Cycle6";
+            this.check_Random6.AutoSize = true;
+            this.check_Random6.Location = new Point(140, 6);
+            this.check_Random6.Name = "check_Random6";
 
             this.dataGridViewTextBoxColumn13.HeaderText = "ID";
             this.dataGridViewTextBoxColumn13.Width = 30;
@@ -709,8 +709,8 @@ namespace EVRORA
             this.panel24.Dock = DockStyle.Fill;
             this.panel24.Name = "panel24";
 
-            this.panel25.Controls.Add(this.check_SplitPanel1Timer7);
-            this.panel25.Controls.Add(this.check_SplitPanel1Cycle7);
+            this.panel25.Controls.Add(this.check_Order7);
+            this.panel25.Controls.Add(this.check_Random7);
             this.panel25.Dock = DockStyle.Bottom;
             this.panel25.Height = 30;
             this.panel25.Name = "panel25";
@@ -727,13 +727,13 @@ namespace EVRORA
             this.dataGridView7.Dock = DockStyle.Fill;
             this.dataGridView7.Name = "dataGridView7";
 
-            this.check_SplitPanel1Timer7.AutoSize = true;
-            this.check_SplitPanel1Timer7.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer7.Name = "check_SplitPanel1Timer7";
+            this.check_Order7.AutoSize = true;
+            this.check_Order7.Location = new Point(6, 6);
+            this.check_Order7.Name = "check_Order7";
 
-            this.check_SplitPanel1Cycle7.AutoSize = true;
-            this.check_SplitPanel1Cycle7.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle7.Name = "check_SplitPanel1Cycle7";
+            this.check_Random7.AutoSize = true;
+            this.check_Random7.Location = new Point(140, 6);
+            this.check_Random7.Name = "check_Random7";
 
             this.dataGridViewTextBoxColumn16.HeaderText = "ID";
             this.dataGridViewTextBoxColumn16.Width = 30;
@@ -766,8 +766,8 @@ namespace EVRORA
             this.panel27.Dock = DockStyle.Fill;
             this.panel27.Name = "panel27";
 
-            this.panel28.Controls.Add(this.check_SplitPanel1Timer8);
-            this.panel28.Controls.Add(this.check_SplitPanel1Cycle8);
+            this.panel28.Controls.Add(this.check_Order8);
+            this.panel28.Controls.Add(this.check_Random8);
             this.panel28.Dock = DockStyle.Bottom;
             this.panel28.Height = 30;
             this.panel28.Name = "panel28";
@@ -784,13 +784,13 @@ namespace EVRORA
             this.dataGridView8.Dock = DockStyle.Fill;
             this.dataGridView8.Name = "dataGridView8";
 
-            this.check_SplitPanel1Timer8.AutoSize = true;
-            this.check_SplitPanel1Timer8.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer8.Name = "check_SplitPanel1Timer8";
+            this.check_Order8.AutoSize = true;
+            this.check_Order8.Location = new Point(6, 6);
+            this.check_Order8.Name = "check_Order8";
 
-            this.check_SplitPanel1Cycle8.AutoSize = true;
-            this.check_SplitPanel1Cycle8.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle8.Name = "check_SplitPanel1Cycle8";
+            this.check_Random8.AutoSize = true;
+            this.check_Random8.Location = new Point(140, 6);
+            this.check_Random8.Name = "check_Random8";
 
             this.dataGridViewTextBoxColumn19.HeaderText = "ID";
             this.dataGridViewTextBoxColumn19.Width = 30;
@@ -823,8 +823,8 @@ namespace EVRORA
             this.panel30.Dock = DockStyle.Fill;
             this.panel30.Name = "panel30";
 
-            this.panel31.Controls.Add(this.check_SplitPanel1Timer9);
-            this.panel31.Controls.Add(this.check_SplitPanel1Cycle9);
+            this.panel31.Controls.Add(this.check_Order9);
+            this.panel31.Controls.Add(this.check_Random9);
             this.panel31.Dock = DockStyle.Bottom;
             this.panel31.Height = 30;
             this.panel31.Name = "panel31";
@@ -841,13 +841,13 @@ namespace EVRORA
             this.dataGridView9.Dock = DockStyle.Fill;
             this.dataGridView9.Name = "dataGridView9";
 
-            this.check_SplitPanel1Timer9.AutoSize = true;
-            this.check_SplitPanel1Timer9.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer9.Name = "check_SplitPanel1Timer9";
+            this.check_Order9.AutoSize = true;
+            this.check_Order9.Location = new Point(6, 6);
+            this.check_Order9.Name = "check_Order9";
 
-            this.check_SplitPanel1Cycle9.AutoSize = true;
-            this.check_SplitPanel1Cycle9.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle9.Name = "check_SplitPanel1Cycle9";
+            this.check_Random9.AutoSize = true;
+            this.check_Random9.Location = new Point(140, 6);
+            this.check_Random9.Name = "check_Random9";
 
             this.dataGridViewTextBoxColumn22.HeaderText = "ID";
             this.dataGridViewTextBoxColumn22.Width = 30;
@@ -880,8 +880,8 @@ namespace EVRORA
             this.panel33.Dock = DockStyle.Fill;
             this.panel33.Name = "panel33";
 
-            this.panel34.Controls.Add(this.check_SplitPanel1Timer10);
-            this.panel34.Controls.Add(this.check_SplitPanel1Cycle10);
+            this.panel34.Controls.Add(this.check_Order10);
+            this.panel34.Controls.Add(this.check_Random10);
             this.panel34.Dock = DockStyle.Bottom;
             this.panel34.Height = 30;
             this.panel34.Name = "panel34";
@@ -898,13 +898,13 @@ namespace EVRORA
             this.dataGridView10.Dock = DockStyle.Fill;
             this.dataGridView10.Name = "dataGridView10";
 
-            this.check_SplitPanel1Timer10.AutoSize = true;
-            this.check_SplitPanel1Timer10.Location = new Point(6, 6);
-            this.check_SplitPanel1Timer10.Name = "check_SplitPanel1Timer10";
+            this.check_Order10.AutoSize = true;
+            this.check_Order10.Location = new Point(6, 6);
+            this.check_Order10.Name = "check_Order10";
 
-            this.check_SplitPanel1Cycle10.AutoSize = true;
-            this.check_SplitPanel1Cycle10.Location = new Point(140, 6);
-            this.check_SplitPanel1Cycle10.Name = "check_SplitPanel1Cycle10";
+            this.check_Random10.AutoSize = true;
+            this.check_Random10.Location = new Point(140, 6);
+            this.check_Random10.Name = "check_Random10";
 
             this.dataGridViewTextBoxColumn25.HeaderText = "ID";
             this.dataGridViewTextBoxColumn25.Width = 30;

@@ -52,30 +52,30 @@ namespace EVRORA.Tests
             {
                 window.OpenPort();
                 DataGridView grid = window.Get<DataGridView>("dataGridView1");
-                window.Toggle("check_SplitPanel1Timer1");
+                window.Toggle("check_Order1");
                 Assert.Equal("#cmd#dbg0#mprt", window.PeerText(14));
                 Window.Pump(() => false, 200); // let the order thread finish this send and sleep before Random is ticked
 
                 grid.Rows[5].Cells[2].Value = true;
                 grid.Rows[5].Cells[3].Value = "20";
                 grid.Rows[5].Cells[5].Value = "R";
-                window.Toggle("check_SplitPanel1Cycle1");
-                Assert.False(window.Get<CheckBox>("check_SplitPanel1Timer1").Checked);
+                window.Toggle("check_Random1");
+                Assert.False(window.Get<CheckBox>("check_Order1").Checked);
                 Assert.Equal("#cmd#dbg0#mprtRRRRR", window.PeerText(19).Substring(0, 19));
-                window.Toggle("check_SplitPanel1Cycle1");
+                window.Toggle("check_Random1");
 
                 grid.Rows[5].Cells[2].Value = false;
                 grid.Rows[6].Cells[2].Value = true;
                 grid.Rows[6].Cells[3].Value = "";
                 grid.Rows[6].Cells[5].Value = "E";
-                window.Toggle("check_SplitPanel1Cycle1");
+                window.Toggle("check_Random1");
                 Assert.True(Window.Pump(() => window.PeerText(0).Contains("EE")));
                 grid.Rows[6].Cells[3].Value = "-5";
                 int sent = window.PeerText(0).Length;
                 Assert.True(Window.Pump(() => window.PeerText(0).Length > sent + 1));
                 grid.Rows[6].Cells[3].Value = "1000";
                 Window.Pump(() => false, 200); // let the random thread reach that delay and sleep before Random is unticked
-                window.Toggle("check_SplitPanel1Cycle1");
+                window.Toggle("check_Random1");
             }
         }
 
