@@ -223,12 +223,12 @@ namespace EVRORA
                                     timer1.Stop();//重新计时定时发送时间
                                 }
                                 // There is a single timer1 for every table and for the main panel.
-                                // Tag says where the command comes from, Tag2 the row index, and
-                                // Tag3 the grid. Each Send click points the timer at a new row, so
+                                // Tag says where the command comes from, Row the row index, and
+                                // Grid the grid. Each Send click points the timer at a new row, so
                                 // only one timed command runs at a time.
                                 timer1.Tag = CmdType.TAG_BREIFCMD;
-                                timer1.Tag2 = i;
-                                timer1.Tag3 = (DataGridView)sender;
+                                timer1.Row = i;
+                                timer1.Grid = (DataGridView)sender;
                                 if ((bool)((DataGridView)sender).Rows[i].Cells[2].EditedFormattedValue)
                                 {
                                     TimedTransmission();//定时发送
@@ -460,14 +460,14 @@ namespace EVRORA
             {
                 // Each tick reads the row's timer box again and does not send while it is
                 // unticked.
-                if ((bool)((DataGridView)timer1.Tag3).Rows[(int)timer1.Tag2].Cells[2].Value)
+                if ((bool)((DataGridView)timer1.Grid).Rows[(int)timer1.Row].Cells[2].Value)
                 {
                     CheckCMDdata();
                 }
             }
             else if (((CmdType)timer1.Tag) == CmdType.TAG_MAINCMD)
             {
-                if (mlistMainCheckTimer[(int)timer1.Tag2].Checked)
+                if (mlistMainCheckTimer[(int)timer1.Row].Checked)
                 {
                     CheckCMDdata();
                 }
@@ -485,10 +485,10 @@ namespace EVRORA
                 switch ((CmdType)timer1.Tag)
                 {
                     case CmdType.TAG_BREIFCMD:
-                        timer1.Interval = Convert.ToInt32(((DataGridView)timer1.Tag3).Rows[(int)timer1.Tag2].Cells[3].Value.ToString());
+                        timer1.Interval = Convert.ToInt32(((DataGridView)timer1.Grid).Rows[(int)timer1.Row].Cells[3].Value.ToString());
                         break;
                     case CmdType.TAG_MAINCMD:
-                        timer1.Interval = Convert.ToInt32(mlistMainTextMS[(int)timer1.Tag2].Text);
+                        timer1.Interval = Convert.ToInt32(mlistMainTextMS[(int)timer1.Row].Text);
                         break;
 
                     default:
@@ -590,20 +590,20 @@ namespace EVRORA
             switch ((CmdType)timer1.Tag)
             {
                 case CmdType.TAG_MAINCMD:
-                    dataString = mlistMainTextCMD[(int)timer1.Tag2].Text;
-                    hex = mlistMainCheckHEX[(int)timer1.Tag2].Checked;
+                    dataString = mlistMainTextCMD[(int)timer1.Row].Text;
+                    hex = mlistMainCheckHEX[(int)timer1.Row].Checked;
                     break;
                 case CmdType.TAG_BREIFCMD:
-                    if (((DataGridView)timer1.Tag3).Rows[(int)timer1.Tag2].Cells[5].Value == null)
+                    if (((DataGridView)timer1.Grid).Rows[(int)timer1.Row].Cells[5].Value == null)
                     {
                         dataString = "";
                     }
                     else
                     {
-                        dataString = ((DataGridView)timer1.Tag3).Rows[(int)timer1.Tag2].Cells[5].Value.ToString();
+                        dataString = ((DataGridView)timer1.Grid).Rows[(int)timer1.Row].Cells[5].Value.ToString();
                     }
                     // EditedFormattedValue includes a HEX tick that has not been committed yet.
-                    hex = (bool)((DataGridView)timer1.Tag3).Rows[(int)timer1.Tag2].Cells[1].EditedFormattedValue;
+                    hex = (bool)((DataGridView)timer1.Grid).Rows[(int)timer1.Row].Cells[1].EditedFormattedValue;
                     break;
 
                 default:

@@ -601,10 +601,10 @@ namespace EVRORA
             }
             Button tempBtn = sender as Button;
             int i = (int)tempBtn.Tag;
-            // Tag marks the source as a main-panel row, and Tag2 carries that row's index. Both
+            // Tag marks the source as a main-panel row, and Row carries that row's index. Both
             // are set before either branch runs.
             timer1.Tag = CmdType.TAG_MAINCMD;
-            timer1.Tag2 = tempBtn.Tag;
+            timer1.Row = tempBtn.Tag;
             // A ticked timer box sends repeatedly; otherwise the row is sent once.
             if (mlistMainCheckTimer[i].Checked)
             {

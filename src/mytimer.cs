@@ -1,12 +1,12 @@
 namespace EVRORA
 {
     /// <summary>
-    /// A timer that carries the command source (Tag), the row index (Tag2) and the grid (Tag3).
+    /// A timer that carries the command source (Tag), the row index (Row) and the grid (Grid).
     /// </summary>
     public class mytimer : System.Timers.Timer
     {
         public object Tag;
-        public object Tag2;
-        public object Tag3;
+        public object Row;
+        public object Grid;
     }
 }
