@@ -167,15 +167,15 @@ namespace EVRORA
                             }
                         case 2:
                             {
-                                ((DataGridView)sender).EndEdit();//结束要操作的单元格的编辑状态
+                                dataGridView.EndEdit();//结束要操作的单元格的编辑状态
                                 // EndEdit commits the checkbox that was just clicked, so
                                 // EditedFormattedValue shows its new state.
-                                if (!(bool)((DataGridView)sender).Rows[i].Cells[2].EditedFormattedValue)
+                                if (!(bool)dataGridView.Rows[i].Cells[2].EditedFormattedValue)
                                 {
                                     // Unticking the timer box stops the shared timer and unlocks
                                     // the interval cell again.
                                     timer1.Stop();
-                                    ((DataGridView)sender).Rows[i].Cells[3].ReadOnly = false;
+                                    dataGridView.Rows[i].Cells[3].ReadOnly = false;
                                 }
                                 else
                                 {
@@ -183,7 +183,7 @@ namespace EVRORA
                                     {
                                         // The parse is only a check. The value is read again in
                                         // TimedTransmission.
-                                        int result = Convert.ToInt32(((DataGridView)sender).Rows[i].Cells[3].Value.ToString());
+                                        Convert.ToInt32(dataGridView.Rows[i].Cells[3].Value.ToString());
                                     }
                                     catch
                                     {
@@ -195,22 +195,22 @@ namespace EVRORA
                                         {
                                             MessageBox.Show("Timing time must be integer,Please check!");
                                         }
-                                        ((DataGridView)sender).Rows[i].Cells[2].Value = false;
+                                        dataGridView.Rows[i].Cells[2].Value = false;
                                         //当前单元格
-                                        ((DataGridView)sender).CurrentCell = ((DataGridView)sender).Rows[i].Cells[3];
+                                        dataGridView.CurrentCell = dataGridView.Rows[i].Cells[3];
                                         //设置当前单元格为编辑模式
-                                        ((DataGridView)sender).BeginEdit(true);
+                                        dataGridView.BeginEdit(true);
                                         //设置当前单元格
-                                        ((DataGridView)sender).CurrentCell = ((DataGridView)sender).Rows[i].Cells[2];
+                                        dataGridView.CurrentCell = dataGridView.Rows[i].Cells[2];
                                         //设置当前单元格为编辑模式
-                                        ((DataGridView)sender).BeginEdit(true);
+                                        dataGridView.BeginEdit(true);
                                         //结束编辑模式
-                                        ((DataGridView)sender).EndEdit();
+                                        dataGridView.EndEdit();
                                         // On a bad interval the tick is reverted and the interval
                                         // cell stays editable.
                                         break;
                                     }
-                                    ((DataGridView)sender).Rows[i].Cells[3].ReadOnly = true;
+                                    dataGridView.Rows[i].Cells[3].ReadOnly = true;
                                 }
                                 // A valid interval locks the cell, so it cannot change while the
                                 // row is timed.
@@ -228,8 +228,8 @@ namespace EVRORA
                                 // only one timed command runs at a time.
                                 timer1.Tag = CmdType.TAG_BREIFCMD;
                                 timer1.Row = i;
-                                timer1.Grid = (DataGridView)sender;
-                                if ((bool)((DataGridView)sender).Rows[i].Cells[2].EditedFormattedValue)
+                                timer1.Grid = dataGridView;
+                                if ((bool)dataGridView.Rows[i].Cells[2].EditedFormattedValue)
                                 {
                                     TimedTransmission();//定时发送
                                 }
@@ -326,8 +326,7 @@ namespace EVRORA
                         if (hardInfo.Properties[propKey].Value != null)
                         {
                             string str = hardInfo.Properties[propKey].Value.ToString();
-                            string assign = str;
-                            strs.Add(assign);
+                            strs.Add(str);
                         }
                     }
                 }
@@ -684,7 +683,6 @@ namespace EVRORA
                         break;
                     default:
                         // Error messages keep the stamp but get no direction arrow.
-                        timeStamp = timeStamp ?? "";
                         break;
                 }
                 // A line break is added only when stamps are on. Without stamps, received chunks
@@ -882,7 +880,7 @@ namespace EVRORA
             // "0ABC", giving 0x0A, 0xBC. A pair that is not hex throws FormatException.
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 

@@ -400,9 +400,9 @@ namespace EVRORA
                     }
                     else
                     {
-                        // Keys.D1 is 49, so Ctrl+1 to Ctrl+9 pick rows 0 to 8, and Ctrl+0 (handled
-                        // above) picks row 9, the tenth row.
-                        TabRows = Convert.ToInt32(e.KeyCode) - 49;
+                        // Ctrl+1 to Ctrl+9 pick rows 0 to 8, and Ctrl+0 (handled above) picks
+                        // row 9, the tenth row.
+                        TabRows = e.KeyCode - Keys.D1;
                     }
                     string strCMD ;
                     if (mlistDataGridView[tabControl1.SelectedIndex].Rows[TabRows].Cells[5].Value == null)

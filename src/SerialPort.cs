@@ -453,11 +453,11 @@ namespace EVRORA
             // time.
             for (int i = 0; i < 10; i++)
             {
-                if (mlistCheckOrder[i] != (CheckBox)sender)
+                if (mlistCheckOrder[i] != sender)
                 {
                     mlistCheckOrder[i].Checked = false;
                 }
-                if (mlistCheckRandom[i] != (CheckBox)sender)
+                if (mlistCheckRandom[i] != sender)
                 {
                     mlistCheckRandom[i].Checked = false;
                 }
@@ -523,11 +523,11 @@ namespace EVRORA
             // then start only if this box is now ticked.
             for (int i = 0; i < 10; i++)
             {
-                if (mlistCheckOrder[i] != (CheckBox)sender)
+                if (mlistCheckOrder[i] != sender)
                 {
                     mlistCheckOrder[i].Checked = false;
                 }
-                if (mlistCheckRandom[i] != (CheckBox)sender)
+                if (mlistCheckRandom[i] != sender)
                 {
                     mlistCheckRandom[i].Checked = false;
                 }
