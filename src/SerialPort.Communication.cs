@@ -87,9 +87,9 @@ namespace EVRORA
                 dataGridView.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridView_EditingControlShowing);
                 // Rows.Add(40) returns the index of the last added row, so the loop below includes
                 // that index.
-                int end_ = dataGridView.Rows.Add(40);
+                int lastRow = dataGridView.Rows.Add(40);
                 //赋值
-                for (int i = 0; i <= end_; i++)
+                for (int i = 0; i <= lastRow; i++)
                 {
                     dataGridView.Rows[i].Cells[0].Value = i + 1;
                     dataGridView.Rows[i].Cells[4].Value = ("Send") + (i + 1);
@@ -249,8 +249,8 @@ namespace EVRORA
         }
         private void InitCom()
         {
-            object[] ob = new object[] { "110", "300", "600", "1200", "2400", "4800", "9600", "14400", "19200", "38400", "56000", "57600", "115200", "128000", "230400", "256000", "460800", "500000", "512000", "600000", "750000", "921600" };
-            com_Baud.Items.AddRange(ob);
+            object[] bauds = new object[] { "110", "300", "600", "1200", "2400", "4800", "9600", "14400", "19200", "38400", "56000", "57600", "115200", "128000", "230400", "256000", "460800", "500000", "512000", "600000", "750000", "921600" };
+            com_Baud.Items.AddRange(bauds);
             // Index 12 in the list above is 115200.
             com_Baud.SelectedIndex = 12;
             // DTR and RTS can only be changed while a port is open. OpenCOM enables them and
@@ -789,16 +789,16 @@ namespace EVRORA
                     using (FileStream fileStream = new FileStream(text_MainPath.Text, FileMode.Open))
                     {
                         // The whole file is read into memory before sending.
-                        int lenght = (int)fileStream.Length;
+                        int length = (int)fileStream.Length;
 
-                        byte[] bytes = new byte[lenght];
+                        byte[] bytes = new byte[length];
 
                         int bytesRead = fileStream.Read(bytes, 0, bytes.Length);
 
                         // Packets are 256 bytes, and a partial tail gets one more packet. For
                         // example, a 600-byte file gives 600 / 256 = 2 full packets plus 1 for the
                         // remaining 88 bytes, so 3 writes in all.
-                        int count = (lenght / 256) + ((lenght % 256 == 0) ? 0 : 1);//256 一包发，最后不足预留一包
+                        int count = (length / 256) + ((length % 256 == 0) ? 0 : 1);//256 一包发，最后不足预留一包
                         for (int i = 0; i < count; i++) // 分包
                         {
                             // bytesRead counts the bytes still unsent. When exactly 256 remain,

@@ -29,12 +29,12 @@ namespace EVRORA
             }
             // Append mode with the system ANSI code page, so characters outside that code page
             // cannot be written as they are.
-            StreamWriter r1 = new StreamWriter(filename, true, Encoding.Default);
+            StreamWriter writer = new StreamWriter(filename, true, Encoding.Default);
             // Bare "\n" line breaks are turned into CRLF so that Windows editors show the lines.
-            r1.WriteLine(this.text_Display.Text.Replace("\n", "\r\n"));
+            writer.WriteLine(this.text_Display.Text.Replace("\n", "\r\n"));
             //将write缓冲区数据送至流,(暂时保存在缓冲区中)
-            r1.Flush();
-            r1.Close();
+            writer.Flush();
+            writer.Close();
 
             MessageBox.Show("Data saved successfully!");
         }
@@ -295,8 +295,8 @@ namespace EVRORA
         }
         private void MenuItem_Instruction_Click(object sender, EventArgs e)
         {
-            Form4 aboutdlg = new Form4();
-            aboutdlg.ShowDialog();
+            Form4 instructiondlg = new Form4();
+            instructiondlg.ShowDialog();
         }
 
         private void checkMainHEX1_CheckedChanged(object sender, EventArgs e)
@@ -343,9 +343,9 @@ namespace EVRORA
             // 上面这句话,是把我们要解析的字符串分成字符数组,然后将每个字符,转换为byte类型
             // 我们输出效果的时候要2进制,所以就用Convert转换为2进制的字符串
 
-            byte[] intFirst = Encoding.Unicode.GetBytes(str);
-            StringBuilder sb = new StringBuilder(intFirst.Length * 8);
-            foreach (byte item in intFirst)
+            byte[] bytes = Encoding.Unicode.GetBytes(str);
+            StringBuilder sb = new StringBuilder(bytes.Length * 8);
+            foreach (byte item in bytes)
             {
                 sb.Append(Convert.ToString(item, 2).PadLeft(8, '0'));
             }
@@ -393,29 +393,29 @@ namespace EVRORA
             {
                 if(e.KeyCode>=Keys.D0 && e.KeyCode<=Keys.D9)
                 {
-                    int TabRows = 0;
+                    int row = 0;
                     if(e.KeyCode==Keys.D0)
                     {
-                        TabRows = 9;
+                        row = 9;
                     }
                     else
                     {
                         // Ctrl+1 to Ctrl+9 pick rows 0 to 8, and Ctrl+0 (handled above) picks
                         // row 9, the tenth row.
-                        TabRows = e.KeyCode - Keys.D1;
+                        row = e.KeyCode - Keys.D1;
                     }
                     string strCMD ;
-                    if (mlistDataGridView[tabControl1.SelectedIndex].Rows[TabRows].Cells[5].Value == null)
+                    if (mlistDataGridView[tabControl1.SelectedIndex].Rows[row].Cells[5].Value == null)
                     {
                         strCMD = "";
                     }
                     else
                     {
-                        strCMD = mlistDataGridView[tabControl1.SelectedIndex].Rows[TabRows].Cells[5].Value.ToString();
+                        strCMD = mlistDataGridView[tabControl1.SelectedIndex].Rows[row].Cells[5].Value.ToString();
                     }
                     // EditedFormattedValue picks up a HEX checkbox the user has ticked but not yet
                     // committed, and the cast expects the checkbox column to format as bool.
-                    bool bHEX = (bool)mlistDataGridView[tabControl1.SelectedIndex].Rows[TabRows].Cells[1].EditedFormattedValue;
+                    bool bHEX = (bool)mlistDataGridView[tabControl1.SelectedIndex].Rows[row].Cells[1].EditedFormattedValue;
                     SendCMDdata(strCMD, bHEX);
                 }
             }

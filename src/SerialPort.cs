@@ -368,14 +368,14 @@ namespace EVRORA
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
-            Font Font1 = new Font(e.Font, FontStyle.Bold);
-            Brush FontB = new SolidBrush(Color.Red);
-            string Tabname = tabControl1.TabPages[e.Index].Text;
+            Font font = new Font(e.Font, FontStyle.Bold);
+            Brush brush = new SolidBrush(Color.Red);
+            string tabName = tabControl1.TabPages[e.Index].Text;
             Rectangle r = tabControl1.GetTabRect(e.Index);
-            e.Graphics.DrawString(Tabname, Font1, FontB, r, sf);
+            e.Graphics.DrawString(tabName, font, brush, r, sf);
             sf.Dispose();
-            Font1.Dispose();
-            FontB.Dispose();
+            font.Dispose();
+            brush.Dispose();
         }
 
         void InitTimer()
@@ -563,27 +563,27 @@ namespace EVRORA
                     Random ran = new Random((int)(tick & 0xffffffffL) | (int)(tick >> 32));        //随机种子
                     // Rows are picked with replacement, so a row can repeat or be missed within
                     // one pass of 40 picks.
-                    int num_i = ran.Next(0, 40);                     //生成0到39之间的随机数
+                    int row = ran.Next(0, 40);                     //生成0到39之间的随机数
                     // Column 2 marks a row as part of the random set. An unchecked pick is skipped
                     // with no send and no delay.
-                    if ((bool)mlistDataGridView[(int)num].Rows[num_i].Cells[2].EditedFormattedValue)//判断CheckBox是否勾选，如果选中，才进行指令
+                    if ((bool)mlistDataGridView[(int)num].Rows[row].Cells[2].EditedFormattedValue)//判断CheckBox是否勾选，如果选中，才进行指令
                     {
                         string cmd;
-                        if (mlistDataGridView[(int)num].Rows[num_i].Cells[5].Value == null)
+                        if (mlistDataGridView[(int)num].Rows[row].Cells[5].Value == null)
                         {
                             cmd = "";
                         }
                         else
                         {
-                            cmd = mlistDataGridView[(int)num].Rows[num_i].Cells[5].Value.ToString();    //获取DataGridView中包含的指令
+                            cmd = mlistDataGridView[(int)num].Rows[row].Cells[5].Value.ToString();    //获取DataGridView中包含的指令
                         }
-                        bool ishex = (bool)mlistDataGridView[(int)num].Rows[num_i].Cells[1].EditedFormattedValue;       //获取CheckBox是否勾选
+                        bool ishex = (bool)mlistDataGridView[(int)num].Rows[row].Cells[1].EditedFormattedValue;       //获取CheckBox是否勾选
                         SendCMDdata(cmd, ishex);             //发送指令
                         // Column 3 holds this row's own delay in ms, so the gap after each random
                         // send varies by row. An empty, non-numeric or negative delay gives no
                         // gap.
                         int ms;
-                        int.TryParse(Convert.ToString(mlistDataGridView[(int)num].Rows[num_i].Cells[3].Value), out ms);
+                        int.TryParse(Convert.ToString(mlistDataGridView[(int)num].Rows[row].Cells[3].Value), out ms);
                         Thread.Sleep(Math.Max(ms, 0));
                     }
                 }
